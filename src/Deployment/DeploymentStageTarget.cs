@@ -1,0 +1,11 @@
+namespace Core.Shared.Interfaces.Deployment
+{
+    public enum DeploymentStageTarget
+    {
+        /// <summary>
+        /// Selects the dispatcher a stage runs on.
+        /// </summary>
+        DeploymentDispatcher,
+        MainDispatcher,
+    }
+}

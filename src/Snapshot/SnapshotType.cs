@@ -1,0 +1,11 @@
+namespace Core.Shared.Interfaces.Snapshot;
+
+/// <summary>
+/// Capture method. Unknown is the default value.
+/// </summary>
+public enum SnapshotType
+{
+    Unknown,
+    ByRendering,
+    LikePrintScreen
+}
