@@ -364,7 +364,8 @@ public static class Mapper
 
         var sourceList = (IList)sourceValue;
 
-        var listType = sourceType.GetGenericTypeDefinition().MakeGenericType(elementType);
+        // An IList<> property can not be created as it is, so a List<> of the same elements takes its place
+        var listType = (sourceType.IsInterface ? typeof(List<>) : sourceType.GetGenericTypeDefinition()).MakeGenericType(elementType);
         var targetList = (IList)Activator.CreateInstance(listType);
 
         CopyList(level, sourceList, targetList, elementType, copyProperty);

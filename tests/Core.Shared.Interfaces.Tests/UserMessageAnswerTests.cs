@@ -1,0 +1,52 @@
+using System;
+using Core.Shared.Interfaces.UserMessageService.Models;
+using Xunit;
+
+namespace Core.Shared.Interfaces.Tests;
+
+public class UserMessageAnswerTests
+{
+    [Fact]
+    public void Complete_SetsTheAnswerAndCompletesTheTask()
+    {
+        var confirmable = new ConfirmableUserMessageModel();
+        Assert.False(confirmable.Task.IsCompleted);
+
+        confirmable.Complete(UserMessageConfirmedResult.Ok);
+
+        Assert.Same(confirmable, confirmable.Task.Result);
+        Assert.Equal(UserMessageConfirmedResult.Ok, confirmable.Result);
+        Assert.True(confirmable.IsConfirmed);
+
+        var input = new InputUserMessageModel();
+        input.Complete(true, "value");
+
+        Assert.Same(input, input.Task.Result);
+        Assert.True(input.Confirmed);
+        Assert.Equal("value", input.InputValue);
+    }
+
+    [Fact]
+    public void IsConfirmed_HoldsForOkAndYesOnly()
+    {
+        Assert.False(new ConfirmableUserMessageModel().IsConfirmed);
+        foreach (var result in new[] { UserMessageConfirmedResult.Yes, UserMessageConfirmedResult.No, UserMessageConfirmedResult.Cancel, UserMessageConfirmedResult.Ok | UserMessageConfirmedResult.Cancel })
+        {
+            var confirmable = new ConfirmableUserMessageModel();
+            confirmable.Complete(result);
+            Assert.Equal(result == UserMessageConfirmedResult.Yes, confirmable.IsConfirmed);
+        }
+    }
+
+    [Fact]
+    public void Complete_CanBeCalledOnlyOnce()
+    {
+        var confirmable = new ConfirmableUserMessageModel();
+        confirmable.Complete(UserMessageConfirmedResult.Ok);
+        var input = new InputUserMessageModel();
+        input.Complete(false, null);
+
+        Assert.Throws<InvalidOperationException>(() => confirmable.Complete(UserMessageConfirmedResult.Yes));
+        Assert.Throws<InvalidOperationException>(() => input.Complete(true, "again"));
+    }
+}
