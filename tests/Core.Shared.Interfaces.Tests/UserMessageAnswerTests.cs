@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Core.Shared.Interfaces.UserMessageService.Models;
 using Xunit;
 
@@ -7,21 +8,23 @@ namespace Core.Shared.Interfaces.Tests;
 public class UserMessageAnswerTests
 {
     [Fact]
-    public void Complete_SetsTheAnswerAndCompletesTheTask()
+    public async Task Complete_SetsTheAnswerAndCompletesTheTask()
     {
         var confirmable = new ConfirmableUserMessageModel();
         Assert.False(confirmable.Task.IsCompleted);
 
         confirmable.Complete(UserMessageConfirmedResult.Ok);
 
-        Assert.Same(confirmable, confirmable.Task.Result);
+        Assert.True(confirmable.Task.IsCompleted);
+        Assert.Same(confirmable, await confirmable.Task);
         Assert.Equal(UserMessageConfirmedResult.Ok, confirmable.Result);
         Assert.True(confirmable.IsConfirmed);
 
         var input = new InputUserMessageModel();
         input.Complete(true, "value");
 
-        Assert.Same(input, input.Task.Result);
+        Assert.True(input.Task.IsCompleted);
+        Assert.Same(input, await input.Task);
         Assert.True(input.Confirmed);
         Assert.Equal("value", input.InputValue);
     }
