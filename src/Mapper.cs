@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 public static class Mapper
 {
@@ -153,18 +154,29 @@ public static class Mapper
 
     private static ICollection<PropertyInfo> GetPublicProperties(this Type type)
     {
-        // Static and non-public properties are never copied; indexers are included and would fail
-        // at GetValue without index arguments.
-        return type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+        // Static and non-public properties are never copied; indexers are left out, as they need
+        // index arguments: the items of lists and dictionaries are copied by CloneClass.
+        return type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(x => x.GetIndexParameters().Length == 0).ToList();
     }
 
-    private static void CloneProperties(int level, object source, ICollection<PropertyInfo> sourceProperties, object target, ICollection<PropertyInfo> targetProperties, IEnumerable<string> propertyNames, Func<(int DepthLevel, string PropertyName), bool> copyProperty)
+    private static void CloneProperties(int level, object source, ICollection<PropertyInfo> sourceProperties, object target, ICollection<PropertyInfo> targetProperties, IEnumerable<string> propertyNames, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones = null)
     {
         if (copyProperty == null)
         {
             // By default every nested value is deep-copied; copyProperty returning true for a
             // (depth, name) pair keeps the same reference instead.
             copyProperty = _ => false;
+        }
+
+        if (clones == null)
+        {
+            // Each source object is cloned once (the table compares keys by reference), so a
+            // reference back to the top object points to the target, where the target can stand in for it
+            clones = new ConditionalWeakTable<object, object>();
+            if (source.GetType().IsInstanceOfType(target))
+            {
+                clones.Add(source, target);
+            }
         }
 
         // loop through requested properties for copying
@@ -204,11 +216,11 @@ public static class Mapper
             }
 
             // clone the source property value to the target property
-            CloneProperty(level, source, target, sourceProperty, targetProperty, copyProperty);
+            CloneProperty(level, source, target, sourceProperty, targetProperty, copyProperty, clones);
         }
     }
 
-    private static void CloneProperty(int level, object source, object target, PropertyInfo sourceProperty, PropertyInfo targetProperty, Func<(int DepthLevel, string PropertyName), bool> copyProperty)
+    private static void CloneProperty(int level, object source, object target, PropertyInfo sourceProperty, PropertyInfo targetProperty, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
         // get source property value
         var sourcePropertyValue = sourceProperty.GetValue(source);
@@ -238,7 +250,7 @@ public static class Mapper
             {
                 // Arrays are rebuilt element by element unless copyProperty asks to share the same
                 // array.
-                targetPropertyValue = CloneArray(level, sourceProperty.PropertyType, sourcePropertyValue, copyProperty);
+                targetPropertyValue = CloneArray(level, sourceProperty.PropertyType, sourcePropertyValue, copyProperty, clones);
             }
         }
         else if (sourceProperty.PropertyType != typeof(String))
@@ -256,7 +268,7 @@ public static class Mapper
                     // A property typed as object is cloned from its runtime type, but only for
                     // classes with a public parameterless constructor; otherwise the reference is
                     // shared.
-                    targetPropertyValue = CloneClass(level, sourceType, sourcePropertyValue, copyProperty);
+                    targetPropertyValue = CloneClass(level, sourceType, sourcePropertyValue, copyProperty, clones);
                 }
             }
             else if (sourcePropertyValue is IList sourceList)
@@ -268,25 +280,24 @@ public static class Mapper
                     targetPropertyValue = targetProperty.GetValue(target);
                     if (targetPropertyValue != null)
                     {
-                        // The element type comes from the declared property type, so a non-generic
-                        // IList property or a derived list class without generic arguments throws
-                        // here.
-                        CopyList(level, sourceList, (IList)targetPropertyValue, sourceProperty.PropertyType.GetGenericArguments()[0], copyProperty);
+                        // The element type comes from the declared list interface, or from the IList<>
+                        // that a list class implements, so a non-generic IList property throws here.
+                        CopyList(level, sourceList, (IList)targetPropertyValue, (sourceProperty.PropertyType.IsInterface ? sourceProperty.PropertyType : sourceProperty.PropertyType.GetInterface(typeof(IList<>).Name)).GetGenericArguments()[0], copyProperty, clones);
                     }
                 }
                 else if (!copyProperty((level, sourceProperty.Name)))
                 {
                     // assuming IList<> or List<>; try to get a new list and copy all the values
-                    targetPropertyValue = CloneList(level, sourceProperty.PropertyType, sourceList, copyProperty);
+                    targetPropertyValue = CloneList(level, sourceProperty.PropertyType, sourceList, copyProperty, clones);
                 }
             }
             else if (sourceProperty.PropertyType.IsClass && sourceProperty.PropertyType != typeof(String))
             {
-                // clone other classes; but only if they don't declare a copy method that should be called (e.g. Alias<T>)
-                if (!copyProperty((level, sourceProperty.Name)) && sourceProperty.PropertyType.GetConstructor(Type.EmptyTypes) != null)
+                // clone other classes as the type they are; but only if they don't declare a copy method that should be called (e.g. Alias<T>)
+                if (!copyProperty((level, sourceProperty.Name)) && sourcePropertyValue.GetType().GetConstructor(Type.EmptyTypes) != null)
                 {
                     // handle other reference classes if they haven't been handled already
-                    targetPropertyValue = CloneClass(level, sourceProperty.PropertyType, sourcePropertyValue, copyProperty);
+                    targetPropertyValue = CloneClass(level, sourcePropertyValue.GetType(), sourcePropertyValue, copyProperty, clones);
                 }
             }
         }
@@ -300,26 +311,48 @@ public static class Mapper
         }
     }
 
-    private static object CloneClass(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty)
+    private static object CloneClass(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
+        // An object met before, such as a parent that its child points back to, gets its one clone
+        if (clones.TryGetValue(sourceValue, out var clone))
+        {
+            return clone;
+        }
+
+        // The items of a list are no properties, so a list in a list or in an object property is cloned as a list
+        if (sourceValue is IList)
+        {
+            return CloneList(level, sourceType, sourceValue, copyProperty, clones);
+        }
+
         var sourceProperties = sourceType.GetPublicProperties();
-        // Every public property of the runtime type is recursed into, so a reference cycle
-        // recurses until the stack overflows.
+        // Every public property of the runtime type is recursed into; objects already cloned are
+        // not cloned again, so a reference cycle ends.
         var propertyNames    = sourceProperties.Select(x => x.Name).ToList();
 
         // create target object as generic
         var targetObject = Activator.CreateInstance(sourceType);
+        clones.Add(sourceValue, targetObject);
 
         // recursively clone each child property
         var childTargetProperties = sourceProperties;
         // The source properties double as target properties because the clone has the same type,
         // so every name matches.
-        CloneProperties(level + 1, sourceValue, sourceProperties, targetObject, childTargetProperties, propertyNames, copyProperty);
+        CloneProperties(level + 1, sourceValue, sourceProperties, targetObject, childTargetProperties, propertyNames, copyProperty, clones);
+
+        // Neither are the entries of a dictionary, so they are added one by one, their values cloned as list items are
+        if (sourceValue is IDictionary sourceDictionary)
+        {
+            foreach (DictionaryEntry entry in sourceDictionary)
+            {
+                ((IDictionary)targetObject).Add(entry.Key, entry.Value?.GetType().GetConstructor(Type.EmptyTypes) != null ? CloneClass(level, entry.Value.GetType(), entry.Value, copyProperty, clones) : entry.Value);
+            }
+        }
 
         return targetObject;
     }
 
-    private static object CloneArray(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty)
+    private static object CloneArray(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
         // Only single-dimension arrays are handled; jagged arrays have rank 1 and pass.
         if (sourceType.GetArrayRank() > 1)
@@ -340,15 +373,14 @@ public static class Mapper
         for (var i = 0; i < srcArray.Length; i++)
         {
             var value = srcArray.GetValue(i);
-            // The element type is the declared one, so for object[] elements are rebuilt as plain
-            // objects rather than their runtime types.
+            // A null element, and an element that can not be created anew (an inner array, a class
+            // without a parameterless constructor), is kept as it is.
             var newValue = value;
 
-            // clone element if it is a class, but not a string
-            if (arrayType.IsClass && arrayType != typeof(String))
+            // clone element as its runtime type if it is a class, but not a string
+            if (arrayType.IsClass && arrayType != typeof(String) && value?.GetType().GetConstructor(Type.EmptyTypes) != null)
             {
-                // A null class element throws here because CloneClass reads properties from it.
-                newValue = CloneClass(level, arrayType, value, copyProperty);
+                newValue = CloneClass(level, value.GetType(), value, copyProperty, clones);
             }
 
             targetArray.SetValue(newValue, i);
@@ -357,23 +389,23 @@ public static class Mapper
         return targetArray;
     }
 
-    private static object CloneList(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty)
+    private static object CloneList(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
-        // <Generic>
-        var elementType = sourceType.GetGenericArguments()[0];
+        // <Generic>, of the interface itself or of the IList<> that a list class implements
+        var elementType = (sourceType.IsInterface ? sourceType : sourceType.GetInterface(typeof(IList<>).Name)).GetGenericArguments()[0];
 
         var sourceList = (IList)sourceValue;
 
         // An IList<> property can not be created as it is, so a List<> of the same elements takes its place
-        var listType = (sourceType.IsInterface ? typeof(List<>) : sourceType.GetGenericTypeDefinition()).MakeGenericType(elementType);
+        var listType = sourceType.IsInterface ? typeof(List<>).MakeGenericType(elementType) : sourceType;
         var targetList = (IList)Activator.CreateInstance(listType);
 
-        CopyList(level, sourceList, targetList, elementType, copyProperty);
+        CopyList(level, sourceList, targetList, elementType, copyProperty, clones);
 
         return targetList;
     }
 
-    private static void CopyList(int level, IEnumerable sourceList, IList targetList, Type elementType, Func<(int DepthLevel, string PropertyName), bool> copyProperty)
+    private static void CopyList(int level, IEnumerable sourceList, IList targetList, Type elementType, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
         // clear target
         targetList.Clear();
@@ -383,11 +415,11 @@ public static class Mapper
         {
             var targetValue = sourceValue;
 
-            // clone element if it is a class, but not a string
-            if (elementType.IsClass && elementType != typeof(String))
+            // clone element as its runtime type if it is a class, but not a string; null and elements
+            // that can not be created anew are kept, as for arrays
+            if (elementType.IsClass && elementType != typeof(String) && sourceValue?.GetType().GetConstructor(Type.EmptyTypes) != null)
             {
-                // A null element in a list of a class type throws, as for arrays.
-                targetValue = CloneClass(level, elementType, sourceValue, copyProperty);
+                targetValue = CloneClass(level, sourceValue.GetType(), sourceValue, copyProperty, clones);
             }
 
             targetList.Add(targetValue);

@@ -10,9 +10,8 @@ namespace Core.Shared.Interfaces.Log
         /// </summary>
         public static string ConvertToString(this ILogModel logModel)
         {
-            // Calls ToString on ILogModel, not ConvertToString; the overload below is the one that
-            // joins the fields.
-            return logModel.ToString(new string[] { "TimeStamp", "Originator", "Category", "ClassName", "Audience", "Severity", "ProcessId", "ThreadId", "Message" });
+            // The overload below joins the fields; the model's own ToString may format them otherwise.
+            return logModel.ConvertToString(new string[] { "TimeStamp", "Originator", "Category", "ClassName", "Audience", "Severity", "ProcessId", "ThreadId", "Message" });
         }
 
         /// <summary>

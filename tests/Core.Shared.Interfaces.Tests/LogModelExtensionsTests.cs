@@ -32,7 +32,8 @@ public class LogModelExtensionsTests
         public string Message { get; set; }
         public void AppendMessage(string message, bool finalize) => Message += message;
         public void FinalizeMessage() { }
-        public string ToString(params string[] properties) => this.ConvertToString(properties);
+        // The model's own display text, which ConvertToString does not rest on.
+        public string ToString(params string[] properties) => $"{Severity}: {Message}";
         public bool Equals(ILogModel other) => ReferenceEquals(this, other);
     }
 
@@ -61,7 +62,7 @@ public class LogModelExtensionsTests
     }
 
     [Fact]
-    public void ConvertToString_AsksTheModelForAllFields()
+    public void ConvertToString_JoinsAllFieldsOfTheModel()
     {
         var text = CreateLogModel().ConvertToString();
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Core.Shared.Interfaces.UserMessageService.Models;
 using Xunit;
 
@@ -34,6 +35,57 @@ public class MapperTests
     public class NumberedName
     {
         public int Name { get; set; }
+    }
+
+    public class Derived : Inner
+    {
+        public string Text { get; set; }
+    }
+
+    public class Unmade
+    {
+        public Unmade(int number)
+        {
+            Number = number;
+        }
+
+        public int Number { get; }
+    }
+
+    public class InnerList : List<Inner>
+    {
+    }
+
+    public class Indexed
+    {
+        public int this[int index] => index;
+        public Dictionary<string, Inner> Lookup { get; set; }
+        public List<List<Inner>> Nested { get; set; }
+        public object Any { get; set; }
+        public InnerList Items { get; set; }
+        public InnerList Fixed { get; } = new InnerList();
+    }
+
+    public class Elements
+    {
+        public Inner[] Array { get; set; }
+        public List<Inner> List { get; set; }
+        public object[] Objects { get; set; }
+        public List<object> Values { get; set; }
+        public int[][] Jagged { get; set; }
+        public Unmade[] Unmades { get; set; }
+    }
+
+    public class Node
+    {
+        public Node Parent { get; set; }
+        public List<Node> Children { get; set; }
+        public Inner Value { get; set; }
+    }
+
+    public class NodeCopy
+    {
+        public List<Node> Children { get; set; }
     }
 
     private static Outer CreateSource()
@@ -139,5 +191,91 @@ public class MapperTests
         Assert.Equal("Name", clone.InputLabel);
         Assert.NotSame(source.LastUsedValues, clone.LastUsedValues);
         Assert.Equal(new[] { "a", "b" }, clone.LastUsedValues);
+    }
+
+    [Fact]
+    public void IndexedItems_AreCopiedItemByItem()
+    {
+        var source = new Indexed
+        {
+            Lookup = new Dictionary<string, Inner> { ["a"] = new Inner { Number = 1 } },
+            Nested = new List<List<Inner>> { new List<Inner> { new Inner { Number = 2 } } },
+            Any = new List<string> { "b" },
+            Items = new InnerList { new Inner { Number = 3 } },
+        };
+        source.Fixed.Add(new Inner { Number = 4 });
+
+        var clone = source.CloneTo<Indexed>();
+
+        Assert.NotSame(source.Lookup["a"], clone.Lookup["a"]);
+        Assert.Equal(1, clone.Lookup["a"].Number);
+        Assert.NotSame(source.Nested[0][0], clone.Nested[0][0]);
+        Assert.Equal(2, clone.Nested[0][0].Number);
+        Assert.NotSame(source.Any, clone.Any);
+        Assert.Equal("b", Assert.Single((List<string>)clone.Any));
+        Assert.IsType<InnerList>(clone.Items);
+        Assert.NotSame(source.Items[0], clone.Items[0]);
+        Assert.Equal(3, clone.Items[0].Number);
+        Assert.Equal(4, Assert.Single(clone.Fixed).Number);
+    }
+
+    [Fact]
+    public void Elements_KeepNullsDataAndTheirOwnType()
+    {
+        var source = new Elements
+        {
+            Array = new[] { null, new Derived { Number = 1, Text = "array" } },
+            List = new List<Inner> { null, new Derived { Number = 2, Text = "list" } },
+            Objects = new object[] { "text", 3, new Inner { Number = 3 } },
+            Values = new List<object> { "text", 4, new Inner { Number = 4 } },
+            Jagged = new[] { new[] { 5 } },
+            Unmades = new[] { new Unmade(6) },
+        };
+
+        var clone = source.CloneTo<Elements>();
+
+        Assert.Null(clone.Array[0]);
+        Assert.Equal("array", Assert.IsType<Derived>(clone.Array[1]).Text);
+        Assert.Null(clone.List[0]);
+        Assert.Equal("list", Assert.IsType<Derived>(clone.List[1]).Text);
+        Assert.Equal(new object[] { "text", 3 }, clone.Objects.Take(2));
+        Assert.NotSame(source.Objects[2], clone.Objects[2]);
+        Assert.Equal(3, Assert.IsType<Inner>(clone.Objects[2]).Number);
+        Assert.Equal(new object[] { "text", 4 }, clone.Values.Take(2));
+        Assert.NotSame(source.Values[2], clone.Values[2]);
+        Assert.Equal(4, Assert.IsType<Inner>(clone.Values[2]).Number);
+        Assert.Equal(5, clone.Jagged[0][0]);
+        Assert.Equal(6, clone.Unmades[0].Number);
+    }
+
+    [Fact]
+    public void BaseTypedProperty_IsClonedAsItsRuntimeType()
+    {
+        var source = new Node { Value = new Derived { Number = 1, Text = "derived" } };
+
+        var clone = source.CloneTo<Node>();
+
+        Assert.NotSame(source.Value, clone.Value);
+        Assert.Equal("derived", Assert.IsType<Derived>(clone.Value).Text);
+    }
+
+    [Fact]
+    public void BackReferences_PointToTheClone()
+    {
+        var source = new Node { Children = new List<Node>() };
+        var child = new Node { Parent = source };
+        source.Children.Add(child);
+        source.Children.Add(child);
+
+        var clone = source.CloneTo<Node>();
+
+        Assert.NotSame(child, clone.Children[0]);
+        Assert.Same(clone, clone.Children[0].Parent);
+        Assert.Same(clone.Children[0], clone.Children[1]);
+
+        var copy = source.CloneTo<NodeCopy>();
+
+        Assert.NotSame(source, copy.Children[0].Parent);
+        Assert.Same(copy.Children[0], copy.Children[0].Parent.Children[0]);
     }
 }
