@@ -159,6 +159,15 @@ public static class Mapper
         return type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(x => x.GetIndexParameters().Length == 0).ToList();
     }
 
+    /// <summary>
+    /// Gets the element type of a generic list interface, or of the generic IList that a list class implements
+    /// </summary>
+    /// <returns></returns>
+    private static Type GetListElementType(this Type listType)
+    {
+        return (listType.IsInterface ? listType : listType.GetInterface(typeof(IList<>).Name)).GetGenericArguments()[0];
+    }
+
     private static void CloneProperties(int level, object source, ICollection<PropertyInfo> sourceProperties, object target, ICollection<PropertyInfo> targetProperties, IEnumerable<string> propertyNames, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones = null)
     {
         if (copyProperty == null)
@@ -280,9 +289,8 @@ public static class Mapper
                     targetPropertyValue = targetProperty.GetValue(target);
                     if (targetPropertyValue != null)
                     {
-                        // The element type comes from the declared list interface, or from the IList<>
-                        // that a list class implements, so a non-generic IList property throws here.
-                        CopyList(level, sourceList, (IList)targetPropertyValue, (sourceProperty.PropertyType.IsInterface ? sourceProperty.PropertyType : sourceProperty.PropertyType.GetInterface(typeof(IList<>).Name)).GetGenericArguments()[0], copyProperty, clones);
+                        // A non-generic IList property has no element type and throws here.
+                        CopyList(level, sourceList, (IList)targetPropertyValue, sourceProperty.PropertyType.GetListElementType(), copyProperty, clones);
                     }
                 }
                 else if (!copyProperty((level, sourceProperty.Name)))
@@ -391,8 +399,8 @@ public static class Mapper
 
     private static object CloneList(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
-        // <Generic>, of the interface itself or of the IList<> that a list class implements
-        var elementType = (sourceType.IsInterface ? sourceType : sourceType.GetInterface(typeof(IList<>).Name)).GetGenericArguments()[0];
+        // <Generic>
+        var elementType = sourceType.GetListElementType();
 
         var sourceList = (IList)sourceValue;
 
