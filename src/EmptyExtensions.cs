@@ -47,7 +47,7 @@ public static class EmptyExtensions
     }
 
     /// <summary>
-    /// The firs empty.
+    /// The first or empty.
     /// </summary>
     /// <param name="empty">
     /// The empty.

@@ -17,14 +17,14 @@ namespace Core.Shared.Interfaces.Log
         /// Both HasAlert and the counts are set before getDescription runs, so the callback can
         /// read them. Warnings do not set HasAlert.
         /// </summary>
-        public LogPreviewModel(DateTime firstLogging, DateTime lastLogging, int nrOfLogModels, int nrOfWarnings, int nrOfErrors, int nrOffFatals, Func<LogPreviewModel, string> getDescription)
+        public LogPreviewModel(DateTime firstLogging, DateTime lastLogging, int nrOfLogModels, int nrOfWarnings, int nrOfErrors, int nrOfFatals, Func<LogPreviewModel, string> getDescription)
         {
             FirstLogging = firstLogging;
             LastLogging = lastLogging;
             NrOfLogModels = nrOfLogModels;
             NrOfWarnings = nrOfWarnings;
             NrOfErrors = nrOfErrors;
-            NrOfFatals = nrOffFatals;
+            NrOfFatals = nrOfFatals;
             HasAlert = NrOfErrors > 0 || NrOfFatals > 0;
             Description = getDescription.Invoke(this);
         }
