@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Core.Shared.Interfaces.MediaService.Models
 {
@@ -35,7 +36,7 @@ namespace Core.Shared.Interfaces.MediaService.Models
                     // Throws when ']' comes before '[', which lands in the catch and returns the
                     // whole Path.
                     var replaces = path.Substring(startIndex + 1, endIndex - startIndex - 1).Split('|');
-                    resolvedPaths.AddRange(System.Linq.Enumerable.Select<string, string>(replaces, (value) => pre + value.Trim() + post));
+                    resolvedPaths.AddRange(replaces.Select(value => pre + value.Trim() + post));
                 }
 
                 return resolvedPaths.ToArray();
