@@ -42,8 +42,7 @@ public static class EmptyExtensions
         where TEmpty : Empty, new()
     {
         // A null sequence and no match both give the shared empty placeholder instead of null.
-        var enumerable = empty?.FirstOrDefault(predicate);
-        return enumerable ?? Empty<TEmpty>.Instance;
+        return empty?.FirstOrDefault(predicate) ?? Empty<TEmpty>.Instance;
     }
 
     /// <summary>
@@ -59,9 +58,8 @@ public static class EmptyExtensions
     /// </returns>
     public static TEmpty FirstOrEmpty<TEmpty>(this IEnumerable<TEmpty> empty) where TEmpty : Empty, new()
     {
-        var enumerable = empty?.FirstOrDefault();
         // Null elements in the sequence are also mapped to the placeholder.
-        return enumerable ?? Empty<TEmpty>.Instance;
+        return empty?.FirstOrDefault() ?? Empty<TEmpty>.Instance;
     }
 
     /// <summary>
@@ -78,7 +76,6 @@ public static class EmptyExtensions
     public static TEmpty LastOrEmpty<TEmpty>(this IEnumerable<TEmpty> empty) where TEmpty : Empty, new()
     {
         // LastOrDefault walks the whole sequence unless it is a list.
-        var enumerable = empty?.LastOrDefault();
-        return enumerable ?? Empty<TEmpty>.Instance;
+        return empty?.LastOrDefault() ?? Empty<TEmpty>.Instance;
     }
 }

@@ -342,11 +342,9 @@ public static class Mapper
         var targetObject = Activator.CreateInstance(sourceType);
         clones.Add(sourceValue, targetObject);
 
-        // recursively clone each child property
-        var childTargetProperties = sourceProperties;
-        // The source properties double as target properties because the clone has the same type,
-        // so every name matches.
-        CloneProperties(level + 1, sourceValue, sourceProperties, targetObject, childTargetProperties, propertyNames, copyProperty, clones);
+        // recursively clone each child property; the source properties double as target properties
+        // because the clone has the same type, so every name matches.
+        CloneProperties(level + 1, sourceValue, sourceProperties, targetObject, sourceProperties, propertyNames, copyProperty, clones);
 
         // Neither are the entries of a dictionary, so they are added one by one, their values cloned as list items are
         if (sourceValue is IDictionary sourceDictionary)
@@ -399,7 +397,6 @@ public static class Mapper
 
     private static object CloneList(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
     {
-        // <Generic>
         var elementType = sourceType.GetListElementType();
 
         var sourceList = (IList)sourceValue;
