@@ -351,11 +351,22 @@ public static class Mapper
         {
             foreach (DictionaryEntry entry in sourceDictionary)
             {
-                ((IDictionary)targetObject).Add(entry.Key, entry.Value?.GetType().GetConstructor(Type.EmptyTypes) != null ? CloneClass(level, entry.Value.GetType(), entry.Value, copyProperty, clones) : entry.Value);
+                ((IDictionary)targetObject).Add(entry.Key, CloneItem(level, entry.Value, copyProperty, clones));
             }
         }
 
         return targetObject;
+    }
+
+    /// <summary>
+    /// Clones an item of an array, list or dictionary as its runtime type; a null item, and an item
+    /// that can not be created anew (an inner array, a class without a parameterless constructor),
+    /// is kept as it is
+    /// </summary>
+    /// <returns></returns>
+    private static object CloneItem(int level, object item, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
+    {
+        return item?.GetType().GetConstructor(Type.EmptyTypes) != null ? CloneClass(level, item.GetType(), item, copyProperty, clones) : item;
     }
 
     private static object CloneArray(int level, Type sourceType, object sourceValue, Func<(int DepthLevel, string PropertyName), bool> copyProperty, ConditionalWeakTable<object, object> clones)
@@ -379,14 +390,12 @@ public static class Mapper
         for (var i = 0; i < srcArray.Length; i++)
         {
             var value = srcArray.GetValue(i);
-            // A null element, and an element that can not be created anew (an inner array, a class
-            // without a parameterless constructor), is kept as it is.
             var newValue = value;
 
-            // clone element as its runtime type if it is a class, but not a string
-            if (arrayType.IsClass && arrayType != typeof(String) && value?.GetType().GetConstructor(Type.EmptyTypes) != null)
+            // clone element if it is a class, but not a string
+            if (arrayType.IsClass && arrayType != typeof(String))
             {
-                newValue = CloneClass(level, value.GetType(), value, copyProperty, clones);
+                newValue = CloneItem(level, value, copyProperty, clones);
             }
 
             targetArray.SetValue(newValue, i);
@@ -420,11 +429,10 @@ public static class Mapper
         {
             var targetValue = sourceValue;
 
-            // clone element as its runtime type if it is a class, but not a string; null and elements
-            // that can not be created anew are kept, as for arrays
-            if (elementType.IsClass && elementType != typeof(String) && sourceValue?.GetType().GetConstructor(Type.EmptyTypes) != null)
+            // clone element if it is a class, but not a string
+            if (elementType.IsClass && elementType != typeof(String))
             {
-                targetValue = CloneClass(level, sourceValue.GetType(), sourceValue, copyProperty, clones);
+                targetValue = CloneItem(level, sourceValue, copyProperty, clones);
             }
 
             targetList.Add(targetValue);
